@@ -1,16 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Obsalin.Common.Controllers;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using Obsalin.Common.Domain;
-using Obsalin.Common.Message;
 using AngleSharp.Html.Parser;
-using static Obsalin.Common.Helpers.Utility;
 using Newtonsoft.Json.Linq;
 using AngleSharp.Dom.Events;
 using AngleSharp.Dom;
-using static Obsalin.GeradorXmlVeldeTec;
 using static Obsalin.FrmGaltaZa;
 
 namespace Obsalin

@@ -1,20 +1,23 @@
+using Sunny.UI;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
 namespace Obsalin
 {
-    using AngleSharp;
-    using AngleSharp.Dom;
-    using Sunny.UI;
-    using System;
-    using System.Collections.Generic;
-    using System.ComponentModel;
-    using System.Diagnostics;
-    using System.Linq;
-    using System.Windows.Forms;
-
+    /// <summary>
+    /// オプション設定
+    /// </summary>
     public partial class FrmGaltaZaSetting : UIEditForm
     {
-        private AppSession Session;
-        private bool SdhInit;
-        private IContainer components;
+        /// <summary>
+        /// セッション
+        /// </summary>
+        private readonly AppSession Session;
+        private bool SdhInit = false;
+
+        private IContainer components = null;
         private UITabControl Tab1;
         private TabPage TabOptions;
         private TabPage TabFilters;
@@ -50,161 +53,209 @@ namespace Obsalin
         private UILabel LblFilterPhoneInitial;
         private UIComboBox PhoneFormat;
 
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="session">セッション</param>
         public FrmGaltaZaSetting(AppSession session)
         {
-          this.SdhInit = false;
-          this.components = (IContainer) null;
             InitializeComponent();
-            this.Session = session;
-            this.TabOptions.BackColor = this.BackColor;
-            this.TabFilters.BackColor = this.BackColor;
+
+            Session = session;
+
+            TabOptions.BackColor = BackColor;
+            TabFilters.BackColor = BackColor;
+
             App.TranslateForms.Add(this);
-          this.TranslateForm();
+            TranslateForm();
         }
 
-      private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
+        /// <summary>
+        /// 電話番号初期値選択変更時
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
+        private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.Session.Cfg.PhoneFormat = this.PhoneFormat.Text;
-          if (this.SdhInit)
-            this.SetFilterPhoneInitial();
+            Session.Cfg.PhoneFormat = PhoneFormat.Text;
+            if (this.SdhInit) this.SetFilterPhoneInitial();
         }
 
-      private void FrmGaltaZaSetting_Load(object sender, EventArgs e)
+        /// <summary>
+        /// フォームロード時
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
+        private void FrmGaltaZaSetting_Load(object sender, EventArgs e)
         {
-            this.SetCfg(this.Session.Cfg);
+            SetCfg(Session.Cfg);
             this.SdhInit = true;
             this.SetFilterPhoneInitial();
         }
 
-      private void BtnReset_Click(object sender, EventArgs e)
+        /// <summary>
+        /// リセットクリック時
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
+        private void BtnReset_Click(object sender, EventArgs e)
         {
-            this.SetCfg(new AppSettings());
+            var settings = new AppSettings();
+            SetCfg(settings);
         }
 
-      private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
+        /// <summary>
+        /// 電話番号が無い場合は保存しないのチェックボックスが切り替え時
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
+        private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
-            this.Session.Cfg.IsSaveOnlyHasPhone = this.IsSaveOnlyHasPhone.Checked;
+            Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
         }
 
+        /// <summary>
+        /// OKボタンのクリック時
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int errorNo = 0;
             try
             {
-                this.Session.Cfg.PhoneFormat = this.PhoneFormat.Text;
-                this.Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
-                num = 2;
-                if (this.IntervalListMin.Text == "驏")
-                    this.IntervalListMin.Text = "ﾧ";
-                if (this.IntervalListMax.Text == "㞮")
-                    this.IntervalListMax.Text = "㡲";
-                if (this.IntervalNextPageMin.Text == "ꝿ")
-                    this.IntervalNextPageMin.Text = "ꊴ";
-                if (this.IntervalNextPageMax.Text == "叕")
-                    this.IntervalNextPageMax.Text = "꒼";
-                if (this.IntervalDetailMin.Text == "꿧")
-                    this.IntervalDetailMin.Text = "螙";
-                if (this.IntervalDetailMax.Text == "ꃦ")
-                    this.IntervalDetailMax.Text = "쭙";
-                if (this.FilterUrls.Text.Right(1) == "鷬")
-                    this.FilterUrls.Text = this.FilterUrls.Text.Left(this.FilterUrls.Text.Length - 1);
-                num = 3;
-                this.Session.Cfg.Username = this.Username.Text;
-                this.Session.Cfg.Password = this.Password.Text.EncryptRSA("");
-                this.Session.Cfg.IsSaveOnlyHasPhone = this.IsSaveOnlyHasPhone.Checked;
-                this.Session.Cfg.IntervalListMin = Convert.ToInt32(this.IntervalListMin.Text);
-                this.Session.Cfg.IntervalListMax = Convert.ToInt32(this.IntervalListMax.Text);
-                this.Session.Cfg.IntervalNextPageMin = Convert.ToInt32(this.IntervalNextPageMin.Text);
-                this.Session.Cfg.IntervalNextPageMax = Convert.ToInt32(this.IntervalNextPageMax.Text);
-                this.Session.Cfg.IntervalDetailMin = Convert.ToInt32(this.IntervalDetailMin.Text);
-                this.Session.Cfg.IntervalDetailMax = Convert.ToInt32(this.IntervalDetailMax.Text);
-                this.Session.Cfg.FilterUrls = this.FilterUrls.Text;
-                this.Session.LastUpdate = DateTime.Now;
+                Session.Cfg.PhoneFormat = PhoneFormat.Text;
+                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+
+                errorNo = 2;
+                if (IntervalListMin.Text == "0") IntervalListMin.Text = "30000";
+                if (IntervalListMax.Text == "0") IntervalListMax.Text = "70000";
+                if (IntervalNextPageMin.Text == "0") IntervalNextPageMin.Text = "100";
+                if (IntervalNextPageMax.Text == "0") IntervalNextPageMax.Text = "240";
+                if (IntervalDetailMin.Text == "0") IntervalDetailMin.Text = "30000";
+                if (IntervalDetailMax.Text == "0") IntervalDetailMax.Text = "70000";
+                if (FilterUrls.Text.Right(1) == "|") FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
+
+                errorNo = 3;
+
+                Session.Cfg.Username = Username.Text;
+                Session.Cfg.Password = Password.Text.EncryptRSA("");
+                Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
+                Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
+                Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
+                Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text);
+                Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text);
+                Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
+                Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
+                Session.Cfg.FilterUrls = FilterUrls.Text;
+                Session.LastUpdate = DateTime.Now;
             }
             catch (Exception ex)
             {
-                App.Debug(string.Format("", (object) num, (object) ex.Message), "쇃쇤쇬쇥");
+                App.Debug("" + errorNo + ":" + ex.Message, "");
             }
         }
 
-      private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
+        /// <summary>
+        /// 電話番号初期値テキストボックスが変更時
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
+        private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
-          if (!this.SdhInit)
-            return;
-            this.SetFilterPhoneInitial();
+            if (this.SdhInit) this.SetFilterPhoneInitial();
         }
 
-      public void SetCfg(AppSettings cfg)
+        /// <summary>
+        /// 設定をコントロールに反映
+        /// </summary>
+        /// <param name="cfg">設定</param>
+        public void SetCfg(AppSettings cfg)
         {
-            this.Username.Text = cfg.Username;
-            this.Password.Text = "";
-          this.FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
-          this.PhoneFormat.SelectedIndex = this.PhoneFormat.FindStringExact(cfg.PhoneFormat);
-          if (string.IsNullOrEmpty(cfg.Password) == false)
-            this.Password.Text = cfg.Password.DecryptRSA("");
-            this.IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
-            this.IntervalListMin.Text = cfg.IntervalListMin.ToString();
-            this.IntervalListMax.Text = cfg.IntervalListMax.ToString();
-            this.IntervalNextPageMin.Text = cfg.IntervalNextPageMin.ToString();
-            this.IntervalNextPageMax.Text = cfg.IntervalNextPageMax.ToString();
-            this.IntervalDetailMin.Text = cfg.IntervalDetailMin.ToString();
-            this.IntervalDetailMax.Text = cfg.IntervalDetailMax.ToString();
-            this.FilterUrls.Text = cfg.FilterUrls;
+            Username.Text = cfg.Username;
+            Password.Text = "";
+            FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
+            PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
+            if (string.IsNullOrEmpty(cfg.Password) == false) Password.Text = cfg.Password.DecryptRSA("");
+            IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
+            IntervalListMin.Text = cfg.IntervalListMin.ToString();
+            IntervalListMax.Text = cfg.IntervalListMax.ToString();
+            IntervalNextPageMin.Text = cfg.IntervalNextPageMin.ToString();
+            IntervalNextPageMax.Text = cfg.IntervalNextPageMax.ToString();
+            IntervalDetailMin.Text = cfg.IntervalDetailMin.ToString();
+            IntervalDetailMax.Text = cfg.IntervalDetailMax.ToString();
+            FilterUrls.Text = cfg.FilterUrls;
         }
 
+        /// <summary>
+        /// 言語別テキストの反映
+        /// </summary>
         public void TranslateForm()
         {
-          CT current = BaseConfig<CT>.Current;
-          this.Text = current.Options;
-          this.TabOptions.Text = current.Options;
-          this.TabFilters.Text = current.Filters;
-          this.LblLogin.Text = current.Login;
-          this.LblUsername.Text = current.Username;
-          this.LblPassword.Text = current.Password;
-          this.LblOptions.Text = current.Options;
-          this.IsSaveOnlyHasPhone.Text = current.IsSaveOnlyHasPhone;
-          this.LblInterval.Text = current.Interval;
-          this.LblIntervalList.Text = current.GetList;
-          this.LblIntervalNextPage.Text = current.NextPage;
-          this.LblIntervalDetail.Text = current.GetDetail;
-          this.LblSecond1.Text = current.Seconds;
-          this.LblSecond2.Text = current.Seconds;
-          this.LblSecond3.Text = current.Seconds;
-          this.LblFilterUrls.Text = current.FilterBlockedUrls;
-          this.BtnReset.Text = current.ResetDefault;
+            var t = CT.Current;
+            Text = t.Options;
+            TabOptions.Text = t.Options;
+            TabFilters.Text = t.Filters;
+            LblLogin.Text = t.Login;
+            LblUsername.Text = t.Username;
+            LblPassword.Text = t.Password;
+            LblOptions.Text = t.Options;
+            IsSaveOnlyHasPhone.Text = t.IsSaveOnlyHasPhone;
+            LblInterval.Text = t.Interval;
+            LblIntervalList.Text = t.GetList;
+            LblIntervalNextPage.Text = t.NextPage;
+            LblIntervalDetail.Text = t.GetDetail;
+            LblSecond1.Text = t.Seconds;
+            LblSecond2.Text = t.Seconds;
+            LblSecond3.Text = t.Seconds;
+            LblFilterUrls.Text = t.FilterBlockedUrls;
+            BtnReset.Text = t.ResetDefault;
         }
 
+        /// <summary>
+        /// 電話番号初期値情報表示を更新
+        /// </summary>
         public void SetFilterPhoneInitial()
         {
-            string phones = "";
+            var str = "";
             try
             {
-                this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace("ḵ", "");
+                this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace("", "");
                 this.Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
-                if (string.IsNullOrEmpty(this.PhoneFormat.Text) == false && string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
+                if (!string.IsNullOrEmpty(this.PhoneFormat.Text) && string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
                 {
-                    string stringBetween = StringHelper.GetBetween(this.PhoneFormat.Text, "녾", "\uE57A");
-                    if (string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
+                    var format = this.PhoneFormat.Text;
+                    var strFormat = format.GetBetween("##", "#");
+                    var contitutions = new List<string>();
+                    if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        List<string> items = new List<string>();
-                        foreach (string text in this.FilterPhoneInitial.Text.Split("㊙", StringSplitOptions.None))
-                            items.Add(stringBetween + text + "麆麆");
-                        phones = string.Join("Ἔἐ", items);
+                        string[] contitutionsPhoneInitial = FilterPhoneInitial.Text.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                        foreach (string p in contitutionsPhoneInitial)
+                        {
+                            contitutions.Add(strFormat + p + "");
+                        }
+                        str = string.Join("", contitutions);
                     }
                 }
             }
             catch (Exception ex)
             {
-                App.Debug("" + ex.Message, "⭘⭯⭯⭲⭯");
+                App.Debug("電話" + ex.Message, "");
             }
-            this.FilterPhoneInitialInfo.Text = phones + "ᴗᴙ" + BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = str + "" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
         }
 
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージド リソースを破棄する場合は true</param>
         protected override void Dispose(bool disposing)
         {
-          if (disposing && this.components != null)
-              this.components.Dispose();
-          base.Dispose(disposing);
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
