@@ -24,19 +24,24 @@ namespace Obsalin
             var category = Session.LastProcess;
             if (category == Module1.SERT("ꞼꞞꞏꞿꞞꞏꞚꞒꞗ", 1205839867))
             {
-                Category.Enabled = LimitResults.Enabled = SaveToList.Enabled = BtnOtherOptions.Enabled = BtnActions.Enabled = false;
-                Progres.Visible = true;
-                BtnExportToExcel.Visible = false;
-                Session.IsProcessing = Session.IsStopScroll = true;
-
-                // While running, the same button acts as the stop control.
-                BtnProses.Text = BaseConfig<CT>.Current.Stop;
-                BtnProses.Enabled =
-                    timerSaveSetting.Enabled =
-                        timerSaveToDb.Enabled = true;
-
+                LockUI();
                 GetDetail();
             }
+        }
+
+        // The running state: inputs locked, progress shown.
+        private void LockUI()
+        {
+            Category.Enabled = LimitResults.Enabled = SaveToList.Enabled = BtnOtherOptions.Enabled = BtnActions.Enabled = false;
+            Progres.Visible = true;
+            BtnExportToExcel.Visible = false;
+            Session.IsProcessing = Session.IsStopScroll = true;
+
+            // While running, the same button acts as the stop control.
+            BtnProses.Text = BaseConfig<CT>.Current.Stop;
+            BtnProses.Enabled =
+                timerSaveSetting.Enabled =
+                    timerSaveToDb.Enabled = true;
         }
 
         private void HideWaiting()
