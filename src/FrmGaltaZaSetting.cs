@@ -220,7 +220,7 @@ namespace Obsalin
             var str = "";
             try
             {
-                this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace("", "");
+                this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace(" ", "");
                 this.Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(this.PhoneFormat.Text) && string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
                 {

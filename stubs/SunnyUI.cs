@@ -29,7 +29,16 @@ namespace Sunny.UI
     }
 
     public class UITabControl : TabControl { }
-    public class UITextBox : TextBox { }
+    public class UITextBox : TextBox
+    {
+        // Mono ends a typed line with "\n"; the Windows control ends it with "\r\n", which callers split on.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (!Multiline || keyData != Keys.Enter) return base.ProcessCmdKey(ref msg, keyData);
+            SelectedText = "\r\n";
+            return true;
+        }
+    }
     public class UILabel : Label { }
     public class UICheckBox : CheckBox { }
     public class UIComboBox : ComboBox { }
