@@ -104,6 +104,8 @@ namespace Obsalin.Tests
             Assert.Equal(new[] { "a", "b", "c" }, session.Results.Select(l => l.Name));
             Assert.Equal("", SavedSession().LastProcess);
             Assert.False(resume.Visible);
+            plugin.Stop();
+            Assert.True(plugin.FrmPlugin.IsDisposed);
             plugin.PluginForm().Dispose();
         }
 
