@@ -67,9 +67,10 @@ namespace Obsalin
     {
         private static readonly Random Random = new Random();
 
+        // Inclusive at both ends, whichever of the two is the larger.
         public int RandomNumber(int min, int max)
         {
-            return Random.Next(min, max + 1);
+            return Random.Next(Math.Min(min, max), Math.Max(min, max) + 1);
         }
     }
 
