@@ -64,6 +64,7 @@ namespace Obsalin
                     Scs = 4;
                     foreach (var url in urlElements)
                     {
+                        lead = new DataList();
                         if (Session.Targets.Count >= Session.TargetLimit) continue;
 
                         await url.EvaluateFunctionAsync(b(-1710015856) + b(-1024741563));
@@ -83,7 +84,7 @@ namespace Obsalin
                         }
 
                         Scs = 7;
-                        if (!string.IsNullOrEmpty(lead.Name))
+                        if (!string.IsNullOrEmpty(lead.Name) && !string.IsNullOrEmpty(lead.Url))
                         {
                             Scs = 8;
                             var currLead = lead.Url.Split(b(1223693595) + b(1886935057), StringSplitOptions.None).Last();
