@@ -51,6 +51,7 @@ namespace Obsalin
                     {
                         AddLog(b(2043151552) + b(1442436099), b(1561613030) + b(-809754471), true);
                         StopScrape();
+                        return;
                     }
 
                     Scs = 3;
