@@ -110,6 +110,7 @@ namespace Obsalin
                     if (Session.Targets.Count < Session.TargetLimit)
                     {
                         Scs = 12;
+                        if (xPathNext == null) break;
                         var urlPrevElements = await xPathNext.XPathAsync(xpPrev);
                         if (urlPrevElements.Length > 0)
                         {
