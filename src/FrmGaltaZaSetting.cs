@@ -153,6 +153,8 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug("" + errorNo + ":" + ex.Message, "");
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
