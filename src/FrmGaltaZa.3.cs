@@ -216,8 +216,10 @@ namespace Obsalin
 
         private void BtnOtherOptions_Click(object sender, EventArgs e)
         {
+            // The dialog writes some options as they are edited; a cancel puts the earlier ones back.
+            var cfg = JsonConvert.SerializeObject(Session.Cfg);
             using (var frm = new FrmGaltaZaSetting(Session))
-                frm.ShowDialog(this);
+                if (frm.ShowDialog(this) != DialogResult.OK) JsonConvert.PopulateObject(cfg, Session.Cfg);
             SaveSession(false);
         }
 
