@@ -21,8 +21,7 @@ namespace Obsalin
         {
             BtnContinue.Visible = false;
 
-            var category = Session.LastProcess;
-            if (category == Module1.SERT("ꞼꞞꞏꞿꞞꞏꞚꞒꞗ", 1205839867))
+            if (Session.LastProcess == Module1.SERT("ꞼꞞꞏꞿꞞꞏꞚꞒꞗ", 1205839867))
             {
                 LockUI();
                 GetDetail();
