@@ -11,7 +11,7 @@ namespace Obsalin
     {
         public async Task ScrapeList(HtmlElement element = null)
         {
-            var Scs = 0;
+            var step = 0;
             var lead = new DataList();
             try
             {
@@ -45,7 +45,7 @@ namespace Obsalin
                     var xpPrev = App.ProsesCode(ToolId, b(832914211) + b(1119924959));
                     if (xpPrev.IsNullOrEmpty()) xpPrev = b(1453786011) + b(-1545313916) + b(2132209062);
 
-                    Scs = 2;
+                    step = 2;
                     var elmPagination = await Driver.WaitForXPathAsync(xpResponse, null);
                     if (elmPagination == null)
                     {
@@ -54,7 +54,7 @@ namespace Obsalin
                         return;
                     }
 
-                    Scs = 3;
+                    step = 3;
                     var urlElements = await elmPagination.XPathAsync(xpProfile);
                     if (urlElements.Length == 0)
                     {
@@ -62,7 +62,7 @@ namespace Obsalin
                         StopScrape();
                     }
 
-                    Scs = 4;
+                    step = 4;
                     foreach (var url in urlElements)
                     {
                         lead = new DataList();
@@ -70,53 +70,53 @@ namespace Obsalin
 
                         await url.EvaluateFunctionAsync(b(-1710015856) + b(-1024741563));
 
-                        Scs = 5;
+                        step = 5;
                         var webElements = await url.XPathAsync(xpWeb);
                         if (webElements.Length > 0)
                         {
                             lead.Url = await webElements[0].EvaluateFunctionAsync<string>(b(1429026966) + b(1458016565), webElements[0]);
                         }
 
-                        Scs = 5;
+                        step = 5;
                         var nameElements = await url.XPathAsync(xpName);
                         if (nameElements.Length > 0)
                         {
                             lead.Name = await nameElements[0].EvaluateFunctionAsync<string>(b(-555422840) + b(-1002333203), nameElements[0]);
                         }
 
-                        Scs = 7;
+                        step = 7;
                         if (!string.IsNullOrEmpty(lead.Name) && !string.IsNullOrEmpty(lead.Url))
                         {
-                            Scs = 8;
+                            step = 8;
                             var currLead = lead.Url.Split(b(1223693595) + b(1886935057), StringSplitOptions.None).Last();
                             Session.Targets.Add(new LeadTarget(currLead, lead.Name, lead.Url, ToolCode, Session.SearchKeyword));
                         }
                     }
 
-                    Scs = 9;
+                    step = 9;
                     if (Session.IsDebug)
                     {
                         AddLog(string.Format(b(-446151872) + b(-1982812179), Session.Page, urlElements.Length, Session.Targets.Count), b(-1940840673) + b(-1512833542), true);
                     }
 
-                    Scs = 10;
+                    step = 10;
                     var xPathNext = await Driver.WaitElementSafe(xpUrl, true, 30000);
                     if (xPathNext == null)
                     {
                         AddLog(BaseConfig<CT>.Current.LinkNextPageNotFound, b(1583844360) + b(-1236254162), true);
                     }
 
-                    Scs = 11;
+                    step = 11;
                     if (Session.Targets.Count < Session.TargetLimit)
                     {
-                        Scs = 12;
+                        step = 12;
                         if (xPathNext == null) break;
                         var urlPrevElements = await xPathNext.XPathAsync(xpPrev);
                         if (urlPrevElements.Length > 0)
                         {
-                            Scs = 13;
+                            step = 13;
                             var urlPrev = await urlPrevElements[0].EvaluateFunctionAsync<string>(b(-164452688) + b(-487619715) + b(1332605436) + b(-1164536419), urlPrevElements[0]);
-                            Scs = 14;
+                            step = 14;
                             var curPage = int.Parse(urlPrev) + 1;
 
                             urlPrev = curPage.ToString();
@@ -125,7 +125,7 @@ namespace Obsalin
                                 App.IsiListKode(ToolId, 301, b(722820451) + b(966486400) + b(-137229731) + b(1607845160), b(-1758591449) + b(-270324919) + urlPrev + b(-49776450));
                             }
 
-                            Scs = 15;
+                            step = 15;
                             var xpPage = App.ProsesCode(ToolId, b(-1343377903) + b(1140764730) + b(-1230434214) + b(-145229577) + b(-187320454) + b(1329280091) + b(2066037136) + b(600446464) + b(1411412020));
                             if (xpPage.IsNullOrEmpty())
                             {
@@ -137,11 +137,11 @@ namespace Obsalin
                                     xpPage = xpPage.Replace(b(852257963) + b(2114857482) + b(98555023) + b(-1233856209) + b(-124710640) + b(1383019269) + b(-862466156) + b(2140454722) + b(1928310203) + b(582227553), urlPrev);
                             }
 
-                            Scs = 15;
+                            step = 15;
                             var pageLinks = await xPathNext.XPathAsync(xpPage ?? "");
                             if (pageLinks.Length > 0)
                             {
-                                Scs = 16;
+                                step = 16;
                                 await pageLinks[0].EvaluateFunctionAsync(b(1706360652) + b(-2976673) + b(-1127828234) + b(547444259) + b(1736341006) + b(1068297974) + b(1049962436) + b(1596129441) + b(2083678427) + b(418697126) + b(1088281029) + b(-342430076) + b(-981545792) + b(-975880029) + b(48314054) + b(-1314640920) + b(627856636) + b(2009716078) + b(834016874) + b(76254006) + b(703279102) + b(1644724137) + b(2007312191) + b(402799328) + b(-737325708));
                                 var randomInterval = new RandomGenerator().RandomNumber(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
                                 await Task.Delay(randomInterval * 1000);
@@ -166,7 +166,7 @@ namespace Obsalin
             }
             catch (Exception e)
             {
-                AddLog(string.Format(b(589893372) + b(782922314) + b(1316634722) + b(-2018020035) + b(-1463056522) + b(-2020653350), Scs, e.Message), b(-1555032293) + b(-1124329612) + b(-156337397) + b(193197227) + b(-1458398631) + b(1397179281) + b(1405146864) + b(-1127385209), true);
+                AddLog(string.Format(b(589893372) + b(782922314) + b(1316634722) + b(-2018020035) + b(-1463056522) + b(-2020653350), step, e.Message), b(-1555032293) + b(-1124329612) + b(-156337397) + b(193197227) + b(-1458398631) + b(1397179281) + b(1405146864) + b(-1127385209), true);
             }
         }
     }
