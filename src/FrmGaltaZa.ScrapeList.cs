@@ -46,8 +46,8 @@ namespace Obsalin
                     if (xpPrev.IsNullOrEmpty()) xpPrev = b(1453786011) + b(-1545313916) + b(2132209062);
 
                     step = 2;
-                    var elmPagination = await Driver.WaitForXPathAsync(xpResponse, null);
-                    if (elmPagination == null)
+                    var elmResponse = await Driver.WaitForXPathAsync(xpResponse, null);
+                    if (elmResponse == null)
                     {
                         AddLog(b(2043151552) + b(1442436099), b(1561613030) + b(-809754471), true);
                         StopScrape();
@@ -55,30 +55,30 @@ namespace Obsalin
                     }
 
                     step = 3;
-                    var urlElements = await elmPagination.XPathAsync(xpProfile);
-                    if (urlElements.Length == 0)
+                    var profileElements = await elmResponse.XPathAsync(xpProfile);
+                    if (profileElements.Length == 0)
                     {
                         AddLog(b(1132854949) + b(-883053343), b(526031597) + b(-763843867), true);
                         StopScrape();
                     }
 
                     step = 4;
-                    foreach (var url in urlElements)
+                    foreach (var profile in profileElements)
                     {
                         lead = new DataList();
                         if (Session.Targets.Count >= Session.TargetLimit) continue;
 
-                        await url.EvaluateFunctionAsync(b(-1710015856) + b(-1024741563));
+                        await profile.EvaluateFunctionAsync(b(-1710015856) + b(-1024741563));
 
                         step = 5;
-                        var webElements = await url.XPathAsync(xpWeb);
+                        var webElements = await profile.XPathAsync(xpWeb);
                         if (webElements.Length > 0)
                         {
                             lead.Url = await webElements[0].EvaluateFunctionAsync<string>(b(1429026966) + b(1458016565), webElements[0]);
                         }
 
                         step = 5;
-                        var nameElements = await url.XPathAsync(xpName);
+                        var nameElements = await profile.XPathAsync(xpName);
                         if (nameElements.Length > 0)
                         {
                             lead.Name = await nameElements[0].EvaluateFunctionAsync<string>(b(-555422840) + b(-1002333203), nameElements[0]);
@@ -88,20 +88,20 @@ namespace Obsalin
                         if (!string.IsNullOrEmpty(lead.Name) && !string.IsNullOrEmpty(lead.Url))
                         {
                             step = 8;
-                            var currLead = lead.Url.Split(b(1223693595) + b(1886935057), StringSplitOptions.None).Last();
-                            Session.Targets.Add(new LeadTarget(currLead, lead.Name, lead.Url, ToolCode, Session.SearchKeyword));
+                            var leadId = lead.Url.Split(b(1223693595) + b(1886935057), StringSplitOptions.None).Last();
+                            Session.Targets.Add(new LeadTarget(leadId, lead.Name, lead.Url, ToolCode, Session.SearchKeyword));
                         }
                     }
 
                     step = 9;
                     if (Session.IsDebug)
                     {
-                        AddLog(string.Format(b(-446151872) + b(-1982812179), Session.Page, urlElements.Length, Session.Targets.Count), b(-1940840673) + b(-1512833542), true);
+                        AddLog(string.Format(b(-446151872) + b(-1982812179), Session.Page, profileElements.Length, Session.Targets.Count), b(-1940840673) + b(-1512833542), true);
                     }
 
                     step = 10;
-                    var xPathNext = await Driver.WaitElementSafe(xpUrl, true, 30000);
-                    if (xPathNext == null)
+                    var elmNext = await Driver.WaitElementSafe(xpUrl, true, 30000);
+                    if (elmNext == null)
                     {
                         AddLog(BaseConfig<CT>.Current.LinkNextPageNotFound, b(1583844360) + b(-1236254162), true);
                     }
@@ -110,8 +110,8 @@ namespace Obsalin
                     if (Session.Targets.Count < Session.TargetLimit)
                     {
                         step = 12;
-                        if (xPathNext == null) break;
-                        var urlPrevElements = await xPathNext.XPathAsync(xpPrev);
+                        if (elmNext == null) break;
+                        var urlPrevElements = await elmNext.XPathAsync(xpPrev);
                         if (urlPrevElements.Length > 0)
                         {
                             step = 13;
@@ -138,7 +138,7 @@ namespace Obsalin
                             }
 
                             step = 15;
-                            var pageLinks = await xPathNext.XPathAsync(xpPage ?? "");
+                            var pageLinks = await elmNext.XPathAsync(xpPage ?? "");
                             if (pageLinks.Length > 0)
                             {
                                 step = 16;
