@@ -5,12 +5,12 @@ namespace Obsalin
         /// <summary>
         /// PhoneFormat
         /// </summary>
-        public string PhoneFormat { get; set; } = $@"{(global::Module1.SERT("\uEA99DF", 941874176))}";
+        public string PhoneFormat { get; set; } = Module1.SERT("\uEA99DF", 941874176);
 
         /// <summary>
         /// FilterPhoneInitial
         /// </summary>
-        public string FilterPhoneInitial { get; set; } = $@"{(global::Module1.SERT("\uEAE0", 1299704537))}";
+        public string FilterPhoneInitial { get; set; } = Module1.SERT("\uEAE0", 1299704537);
 
         /// <summary>
         /// Username
@@ -60,6 +60,6 @@ namespace Obsalin
         /// <summary>
         /// FilterUrls
         /// </summary>
-        public string FilterUrls { get; set; } = $@"{(global::Module1.SERT("", 615151985))}";
+        public string FilterUrls { get; set; } = Module1.SERT("", 615151985);
     }
 }

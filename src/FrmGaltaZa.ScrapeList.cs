@@ -145,7 +145,7 @@ namespace Obsalin
                                 await pageLinks[0].EvaluateFunctionAsync(b(1706360652) + b(-2976673) + b(-1127828234) + b(547444259) + b(1736341006) + b(1068297974) + b(1049962436) + b(1596129441) + b(2083678427) + b(418697126) + b(1088281029) + b(-342430076) + b(-981545792) + b(-975880029) + b(48314054) + b(-1314640920) + b(627856636) + b(2009716078) + b(834016874) + b(76254006) + b(703279102) + b(1644724137) + b(2007312191) + b(402799328) + b(-737325708));
                                 var randomInterval = new RandomGenerator().RandomNumber(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
                                 await Task.Delay(randomInterval * 1000);
-                                await pageLinks[0].EvaluateFunctionAsync(global::Module1.SERT("✍❈❕❖❈✍❆✋✄✁✋✃❀❁", 453453672));
+                                await pageLinks[0].EvaluateFunctionAsync(Module1.SERT("✍❈❕❖❈✍❆✋✄✁✋✃❀❁", 453453672));
                                 await Task.Delay(randomInterval * 1000);
                                 Session.Page++;
                                 continue;
