@@ -228,15 +228,15 @@ namespace Obsalin
                 {
                     var format = this.PhoneFormat.Text;
                     var strFormat = format.GetBetween("##", "#");
-                    var contitutions = new List<string>();
+                    var prefixes = new List<string>();
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        string[] contitutionsPhoneInitial = FilterPhoneInitial.Text.Split(new[] { "\r\n" }, StringSplitOptions.None);
-                        foreach (string p in contitutionsPhoneInitial)
+                        string[] phoneInitials = FilterPhoneInitial.Text.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                        foreach (string p in phoneInitials)
                         {
-                            contitutions.Add(strFormat + p + "");
+                            prefixes.Add(strFormat + p);
                         }
-                        str = string.Join("", contitutions);
+                        str = string.Join("", prefixes);
                     }
                 }
             }
@@ -244,7 +244,7 @@ namespace Obsalin
             {
                 App.Debug("電話" + ex.Message, "");
             }
-            FilterPhoneInitialInfo.Text = str + "" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = str + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
         }
 
         /// <summary>
